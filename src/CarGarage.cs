@@ -240,7 +240,7 @@ public class CarGarage: MonoBehaviour
 				GUI.Label (new Rect(scale.x +  610, scale.y + 630, 120, 50), "140 Km/h");
 				
 				// select a car
-				if (GUI.RepeatButton(new Rect(scale.x + 530, scale.y + 660, selectBtnTexture.width, selectBtnTexture.height), selectBtnTexture)) 
+				if (GUI.Button(new Rect(scale.x + 530, scale.y + 660, selectBtnTexture.width, selectBtnTexture.height), selectBtnTexture)) 
 								 selectionPerformed();
 				
 				
@@ -254,7 +254,7 @@ public class CarGarage: MonoBehaviour
 				// class.
 				requiredPoints = 1000;
 				// select a car
-				if (GUI.RepeatButton(new Rect(scale.x + 530, scale.y + 660,selectBtnTexture.width, selectBtnTexture.height), selectBtnTexture)) 
+				if (GUI.Button(new Rect(scale.x + 530, scale.y + 660,selectBtnTexture.width, selectBtnTexture.height), selectBtnTexture)) 
 				selectionPerformed();
 				
 				
@@ -265,7 +265,7 @@ public class CarGarage: MonoBehaviour
 				GUI.Label (new Rect(scale.x +  610, scale.y + 630, 120, 50), "184 Km/h");
 				requiredPoints = 2000;
 				// select a car
-				if (GUI.RepeatButton(new Rect(scale.x + 530, scale.y + 660, selectBtnTexture.width, selectBtnTexture.height), selectBtnTexture)) 
+				if (GUI.Button(new Rect(scale.x + 530, scale.y + 660, selectBtnTexture.width, selectBtnTexture.height), selectBtnTexture)) 
 				selectionPerformed();
 				
 				
@@ -276,7 +276,7 @@ public class CarGarage: MonoBehaviour
 				GUI.Label (new Rect(scale.x +  610, scale.y + 630, 120, 50), "310 Km/h");
 				requiredPoints = 5000;
 				// select a car
-				if (GUI.RepeatButton(new Rect(scale.x + 530, scale.y + 660,selectBtnTexture.width, selectBtnTexture.height), selectBtnTexture)) 
+				if (GUI.Button(new Rect(scale.x + 530, scale.y + 660,selectBtnTexture.width, selectBtnTexture.height), selectBtnTexture)) 
 				
 				selectionPerformed();
 				
@@ -288,7 +288,7 @@ public class CarGarage: MonoBehaviour
 				GUI.Label (new Rect(scale.x +  610, scale.y + 630, 120, 50), "338 Km/h");
 				requiredPoints = 7000;
 				// select a car
-				if (GUI.RepeatButton(new Rect(scale.x + 530, scale.y + 660, selectBtnTexture.width, selectBtnTexture.height), selectBtnTexture)) 
+				if (GUI.Button(new Rect(scale.x + 530, scale.y + 660, selectBtnTexture.width, selectBtnTexture.height), selectBtnTexture)) 
 				selectionPerformed();
 				
 				
@@ -299,7 +299,7 @@ public class CarGarage: MonoBehaviour
 				GUI.Label (new Rect(scale.x +  610, scale.y + 630, 120, 50), "370 Km/h");
 				requiredPoints = 12000;
 				// select a car
-				if (GUI.RepeatButton(new Rect(scale.x + 530, scale.y + 660, selectBtnTexture.width, selectBtnTexture.height), selectBtnTexture)) 
+				if (GUI.Button(new Rect(scale.x + 530, scale.y + 660, selectBtnTexture.width, selectBtnTexture.height), selectBtnTexture)) 
 				selectionPerformed();
 				
 				

@@ -100,8 +100,8 @@ public class MenuScript : MonoBehaviour
 	/// each pass.
 	/// </summary>
 	public void OnGUI(){
-		GUI.skin.font = textFont;
 		GUI.skin = skin;
+		GUI.skin.font = textFont;
 		
 		/** scale vector precalculation **/
 		scale.x = Screen.width / originalWidth; // calculate hor scale
@@ -268,9 +268,7 @@ public class MenuScript : MonoBehaviour
 			
 	
 	// Race Now btn	
-			if(GUI.RepeatButton(new Rect(scale.x+ 300, scale.y+ 655, raceBtnTexture.width-150, raceBtnTexture.height), raceBtnTexture))	{	
-				// RepeatButton returns true while held, so this block can fire on more than one
-				// GUI pass before the scene changes.
+			if(GUI.Button(new Rect(scale.x+ 300, scale.y+ 655, raceBtnTexture.width-150, raceBtnTexture.height), raceBtnTexture))	{	
 				myFxSound.SendMessage("buttonPressed_Race");
 				
 	

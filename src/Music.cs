@@ -149,8 +149,8 @@ public class Music : MonoBehaviour {
 	
 	public void playSkiddingSound()
 	{
-		// A new AudioSource is added on every call and never removed, so repeated skids accumulate
-		// components.
+		// The skid source is added on the first skid and reused by every later one.
+		if(skidSound == null)
 		skidSound = gameObject.AddComponent(typeof(AudioSource)) as AudioSource;
 		skidSound.clip = skidSoundClip;
 		skidSound.volume = 0.05f;

@@ -102,21 +102,19 @@ public class TrackSelectMenu : MonoBehaviour {
 		switch (counter2)
 		{
 		case 0:
-			// RepeatButton reports true on each GUI event while it is held, not just once per
-			// click.
-			if (GUI.RepeatButton(new Rect(scale.x+530, scale.y+660, selectBtnTexture.width, selectBtnTexture.height), selectBtnTexture))
+			if (GUI.Button(new Rect(scale.x+530, scale.y+660, selectBtnTexture.width, selectBtnTexture.height), selectBtnTexture))
 			{		
 				selectTracks();
 			}
 			break;
 		case 1:
-			if (GUI.RepeatButton(new Rect(scale.x+530, scale.y+660, selectBtnTexture.width, selectBtnTexture.height), selectBtnTexture))
+			if (GUI.Button(new Rect(scale.x+530, scale.y+660, selectBtnTexture.width, selectBtnTexture.height), selectBtnTexture))
 			{		
 				selectTracks();
 			}
 			break;
 		case 2:
-			if (GUI.RepeatButton(new Rect(scale.x+530, scale.y+660, selectBtnTexture.width, selectBtnTexture.height), selectBtnTexture))
+			if (GUI.Button(new Rect(scale.x+530, scale.y+660, selectBtnTexture.width, selectBtnTexture.height), selectBtnTexture))
 			{		
 				selectTracks();
 			}

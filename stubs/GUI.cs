@@ -1,7 +1,7 @@
 // Stand-in for the Unity engine's immediate-mode GUI (GUI, GUISkin, GUIStyle, Rect), which can't
 // run here: nothing is drawn; each control is recorded for the frame with its screen rect (through
 // GUI.matrix) and its text or texture name, and a click given for the frame presses the first
-// Button or RepeatButton whose screen rect holds it.
+// Button whose screen rect holds it.
 using System.Collections.Generic;
 using System.Globalization;
 
@@ -32,8 +32,7 @@ namespace UnityEngine
 		public static void Label(Rect position, Texture image) => Record("Label", position, image?.name);
 		public static void DrawTexture(Rect position, Texture image) => Record("DrawTexture", position, image?.name);
 		public static bool Button(Rect position, string text) => Record("Button", position, text);
-		public static bool Button(Rect position, Texture image, GUIStyle style) => Record("Button", position, image?.name);
-		public static bool RepeatButton(Rect position, Texture image) => Record("RepeatButton", position, image?.name);
+		public static bool Button(Rect position, Texture image, GUIStyle style = null) => Record("Button", position, image?.name);
 
 		static bool Record(string kind, Rect position, string text)
 		{

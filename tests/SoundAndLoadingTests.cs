@@ -43,6 +43,8 @@ public class SoundAndLoadingTests
 		Game.Send("Music", "adjustCarFX");
 		Assert.Equal(0.5f, sounds[1].volume);
 		Game.Send("Music", "playSkiddingSound");
+		Game.Send("Music", "playSkiddingSound");
+		Assert.Equal(3, Game.Sounds("Music").Length);
 		Assert.Equal(0.05f, Game.Sounds("Music")[2].volume);
 	}
 
