@@ -40,7 +40,7 @@ namespace UnityEngine
 			var farCorner = matrix.MultiplyPoint(new Vector3(position.x + position.width, position.y + position.height, 0));
 			var onScreen = new Rect(corner.x, corner.y, farCorner.x - corner.x, farCorner.y - corner.y);
 			controls.Add(new GUIControl { kind = kind, rect = onScreen, text = text });
-			if (!kind.EndsWith("Button") || click == null || !onScreen.Contains(click.Value))
+			if (kind != "Button" || click == null || !onScreen.Contains(click.Value))
 				return false;
 			click = null;
 			return true;

@@ -38,7 +38,7 @@ static class Game
 
 	public static bool Drawn(string text) => Engine.Controls.Any(c => c.text == text);
 
-	public static bool ButtonAt(float x, float y) => Engine.Controls.Any(c => c.kind.EndsWith("Button") && c.rect.Contains(new Vector2(x, y)));
+	public static bool ButtonAt(float x, float y) => Engine.Controls.Any(c => c.kind == "Button" && c.rect.Contains(new Vector2(x, y)));
 
 	public static T Script<T>(string name) => GameObject.Find(name).GetComponent<T>();
 
