@@ -506,8 +506,7 @@ public IEnumerator  IEnumerator()
 	/// for this menu's lifetime.
 	/// </summary>
 	public void updateBtnsVisible(){
-		int temp = PlayerPrefs.GetInt ("CarNumber");
-		if (temp == 0) {
+		if (PlayerPrefs.GetInt ("CarNumber") == 0) {
 				// Uses == 426, so a value past the cap from another source would leave the button
 				// visible.
 				if(PlayerPrefs.GetInt ("Car1 Acceleration") == 426)
@@ -518,8 +517,7 @@ public IEnumerator  IEnumerator()
 					updateVisible3 = false;
 		}	
 		
-		int temp1 = PlayerPrefs.GetInt ("CarNumber");
-		if (temp1 == 1) {
+		if (PlayerPrefs.GetInt ("CarNumber") == 1) {
 				if(PlayerPrefs.GetInt ("Car2 Acceleration") == 426)
 					updateVisible1 = false;
 				if(PlayerPrefs.GetInt ("Car2 Speed")==426)
@@ -528,8 +526,7 @@ public IEnumerator  IEnumerator()
 					updateVisible3 = false;
 		}
 		
-		int temp2 = PlayerPrefs.GetInt ("CarNumber");
-		if (temp2 == 2) {
+		if (PlayerPrefs.GetInt ("CarNumber") == 2) {
 				if(PlayerPrefs.GetInt ("Car3 Acceleration") == 426)
 					updateVisible1 = false;
 				if(PlayerPrefs.GetInt ("Car3 Speed")==426)
