@@ -119,7 +119,7 @@ public class MenuScript : MonoBehaviour
 		//Box for Background:	
 		GUI.skin = bgSkin;//parameters for menu buttons
 		// Full-canvas box drawn first so every button lies on top of the background.
-		GUI.Box(new Rect(0,0,1024,768),string.Empty);
+		GUI.Box(new Rect(0,0,originalWidth,originalHeight),string.Empty);
 		
 		
 	if(ShowCross == true){
