@@ -491,7 +491,7 @@ public class MenuScript : MonoBehaviour
 /// Shows a small native spinner, yields one frame, then forces a garbage collection; the spinner is
 /// stopped in Start.
 /// </summary>
-public IEnumerator  IEnumerator()
+public IEnumerator  ShowActivityIndicator()
 	{
 		Handheld.SetActivityIndicatorStyle (AndroidActivityIndicatorStyle.Small);
 		Handheld.StartActivityIndicator ();
